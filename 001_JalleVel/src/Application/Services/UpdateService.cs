@@ -107,6 +107,10 @@ namespace JalleVel.Application.Services
 
         public DialogResult ShowInstallationPrompt()
         {
+            // Under Mono a MessageBox is a managed form that would install the Windows Forms
+            // synchronization context, and the awaits after the prompt would then wait for a
+            // message loop that never runs.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             return MessageBox.Show("A nova versão do Plugin do Fenralin Web está pronta para ser instalada. Recomendamos realizar a instalação agora para aproveitar as últimas melhorias e correções do aplicativo.",
                 "Aviso",
                 MessageBoxButtons.YesNo,

@@ -40,7 +40,7 @@ namespace JalleVel.Infrastructure.Services
                             UseShellExecute = false,
                             CreateNoWindow = false,
                             WindowStyle = ProcessWindowStyle.Maximized,
-                            FileName = applicationName,
+                            FileName = Path.GetFullPath(applicationName),
                             Arguments = commandLine
                         };
 

@@ -5,6 +5,7 @@ using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
+using JalleVel.Domain.Configuration;
 using JalleVel.Domain.Entities;
 using JalleVel.Domain.Interfaces;
 using JalleVel.Infrastructure.Configuration;
