@@ -13,7 +13,15 @@ namespace TorteRa
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new TorteRa(args));
+            try
+            {
+                Application.Run(new TorteRa(args));
+            }
+            catch (ObjectDisposedException)
+            {
+                // Under Mono the form that Load closed with Application.Exit (a launch without
+                // arguments) cannot be shown afterwards: the program has already ended.
+            }
         }
     }
 }

@@ -32,6 +32,7 @@ namespace JalleVel.Infrastructure.Services
                         commandLine = $" {commandLine}";
                     }
 
+                    // The full path lets Mono start the backslash paths that MONO_IOMAP maps.
                     bool processStarted;
                     using (var process = new Process())
                     {
