@@ -2,7 +2,7 @@
 # Sets up and starts the stand-ins (run as root, after the build): maps the portal's and the
 # download site's names and the national reference host to this machine, makes and trusts a
 # self-signed certificate for the portal's names, compiles the program stand-ins (recorder.c,
-# Recorder.cs), puts them and the monitor's build (bundled by mkbundle into a native TorteRa.exe,
+# Recorder.cs), puts them and the monitor's build (bundled by mkbundle into a native program,
 # so that Process.GetProcessesByName finds it by name under Mono) where the plug-in starts
 # them, points the monitor at the Datadog intake stand-in, registers the remote-session client
 # stand-in in Mono's registry, and starts the portal stand-in (HTTPS, 127.0.0.1:443), the
@@ -33,14 +33,16 @@ gcc -o "$out/client/SessionClient.exe" recorder.c
 cp "$out/client/SessionClient.exe" "$plugin/RalnoTia/RalnoTia.exe"
 mcs -nologo -out:"$out/dominioweb_plugin_setup.exe" Recorder.cs
 
-# The monitor, as the plug-in's installer would place it, with its config (which mkbundle
-# embeds) pointed at the intake stand-in.
-rm -rf "$out/monitor" && cp -r ../002_TorteRa/src/bin/Release/net48 "$out/monitor"
-sed -i 's|key="dataDogLogIntakeUrl" value="[^"]*"|key="dataDogLogIntakeUrl" value="http://127.0.0.1:8282/api/v2/logs"|; s|key="dataDogApiKey" value=""|key="dataDogApiKey" value="stub-key"|' \
-  "$out/monitor/TorteRa.exe.config"
+# The monitor, as the plug-in's installer would place it, with its config pointed at the intake
+# stand-in: bundled by mkbundle into a native TorteRa (so that Process.GetProcessesByName finds
+# it by name under Mono), started by launcher.c as TorteRa.exe.
+rm -rf "$out/monitor" "$plugin/TorteRa/bundle" && cp -r ../002_TorteRa/src/bin/Release/net48 "$out/monitor"
+mkdir -p "$plugin/TorteRa/bundle"
+sed 's|key="dataDogLogIntakeUrl" value="[^"]*"|key="dataDogLogIntakeUrl" value="http://127.0.0.1:8282/api/v2/logs"|; s|key="dataDogApiKey" value=""|key="dataDogApiKey" value="stub-key"|' \
+  "$out/monitor/TorteRa.exe.config" > "$plugin/TorteRa/bundle/TorteRa.exe.config"
 (cd "$out/monitor" && mkbundle --simple --deps -L . -L /usr/lib/mono/4.5 --machine-config /etc/mono/4.5/machine.config \
-  --config /etc/mono/config -o "$plugin/TorteRa/TorteRa.exe" TorteRa.exe *.dll >/dev/null)
-cp "$out/monitor/TorteRa.exe.config" "$plugin/TorteRa/"
+  --config /etc/mono/config -o "$plugin/TorteRa/bundle/TorteRa" TorteRa.exe *.dll >/dev/null)
+gcc -o "$plugin/TorteRa/TorteRa.exe" launcher.c
 
 # The servers, started anew.
 pkill -f "stubs/portal.py" || true

@@ -58,8 +58,10 @@ namespace JalleVel.Tests
                 var started = File.ReadAllLines(record);
                 Assert.Contains(started, l => l.EndsWith("SessionClient.exe -h localhost -hp 443 -a C:\\Dominio\\JalvaVia\\JalvaVia.exe -ac all -autoreconnect:30 -u ana -p s3cret"));
                 Assert.Contains(started, l => l.EndsWith("RalnoTia/RalnoTia.exe"));
-                var monitor = Process.GetProcessesByName("TorteRa").Single();
-                var commandLine = File.ReadAllText($"/proc/{monitor.Id}/cmdline").Split('\0').Skip(1).Where(a => a.Length > 0);
+                string[] commandLine = null;
+                for (int i = 0; i < 50 && commandLine == null; i++, Thread.Sleep(100))
+                    commandLine = Plugin.Processes("TorteRa").Select(p => File.ReadAllText($"/proc/{p.Id}/cmdline").Split('\0'))
+                        .FirstOrDefault(a => a.Contains("clientId=45"))?.Skip(1).Where(a => a.Length > 0).ToArray();
                 Assert.Equal(new[] { "localhost", "clientId=45", "userId=7", "farmName=Farm 01", "clientPublicIp=203.0.113.9", "reportIncidents=true", "version=4.3", "env=local" }, commandLine);
             }
             finally

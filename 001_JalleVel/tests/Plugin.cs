@@ -100,14 +100,37 @@ namespace JalleVel.Tests
             }
         }
 
+        /// <summary>
+        /// The processes of this name. The test host sees the bundled monitor under its whole path.
+        /// </summary>
+        public static Process[] Processes(string name) =>
+            Process.GetProcesses().Where(p => NameOf(p) == name || NameOf(p).EndsWith("/" + name)).ToArray();
+
+        private static string NameOf(Process process)
+        {
+            try
+            {
+                return process.ProcessName;
+            }
+            catch (InvalidOperationException)
+            {
+                return "";
+            }
+        }
+
         public static void Kill(params string[] names)
         {
             foreach (var name in names)
-                foreach (var process in Process.GetProcessesByName(name))
-                {
-                    process.Kill();
-                    process.WaitForExit(5000);
-                }
+                foreach (var process in Processes(name))
+                    try
+                    {
+                        process.Kill();
+                        process.WaitForExit(5000);
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // It ended by itself meanwhile.
+                    }
         }
     }
 }
