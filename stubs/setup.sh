@@ -12,13 +12,15 @@ cd "$(dirname "$0")"
 out=$PWD/out
 mkdir -p "$out"
 names="portal-local.example www.portal.example download.vendor.example download-demo.vendor.example"
-grep -q "portal-local.example" /etc/hosts || echo "127.0.0.1 $names" >> /etc/hosts
-grep -q "www.google.com.br" /etc/hosts || echo "127.0.0.1 www.google.com.br" >> /etc/hosts
+grep -q "portal-local.example" /etc/hosts || printf '\n127.0.0.1 %s\n' "$names" >> /etc/hosts
+grep -q "www.google.com.br" /etc/hosts || printf '\n127.0.0.1 www.google.com.br\n' >> /etc/hosts
 
 if [ ! -f "$out/portal.crt" ]; then
   openssl req -x509 -newkey rsa:2048 -nodes -days 365 -subj "/CN=portal-local.example" \
     -addext "subjectAltName=$(printf 'DNS:%s,' $names | sed 's/,$//')" \
     -keyout "$out/portal.key" -out "$out/portal.crt" 2>/dev/null
+fi
+if ! cmp -s "$out/portal.crt" /usr/local/share/ca-certificates/plugin-stubs.crt; then
   cp "$out/portal.crt" /usr/local/share/ca-certificates/plugin-stubs.crt
   update-ca-certificates >/dev/null
   cert-sync --quiet /etc/ssl/certs/ca-certificates.crt
