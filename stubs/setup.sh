@@ -38,11 +38,11 @@ mcs -nologo -out:"$out/dominioweb_plugin_setup.exe" Recorder.cs
 # The monitor, as the plug-in's installer would place it, with its config pointed at the intake
 # stand-in: bundled by mkbundle into a native TorteRa (so that Process.GetProcessesByName finds
 # it by name under Mono), started by launcher.c as TorteRa.exe.
-rm -rf "$out/monitor" "$plugin/TorteRa/bundle" && cp -r ../002_TorteRa/src/bin/Release/net48 "$out/monitor"
-mkdir -p "$plugin/TorteRa/bundle"
+build=../002_TorteRa/src/bin/Release/net48
+rm -rf "$plugin/TorteRa/bundle" && mkdir -p "$plugin/TorteRa/bundle"
 sed 's|key="dataDogLogIntakeUrl" value="[^"]*"|key="dataDogLogIntakeUrl" value="http://127.0.0.1:8282/api/v2/logs"|; s|key="dataDogApiKey" value=""|key="dataDogApiKey" value="stub-key"|' \
-  "$out/monitor/TorteRa.exe.config" > "$plugin/TorteRa/bundle/TorteRa.exe.config"
-(cd "$out/monitor" && mkbundle --simple --deps -L . -L /usr/lib/mono/4.5 --machine-config /etc/mono/4.5/machine.config \
+  "$build/TorteRa.exe.config" > "$plugin/TorteRa/bundle/TorteRa.exe.config"
+(cd "$build" && mkbundle --simple --deps -L . -L /usr/lib/mono/4.5 --machine-config /etc/mono/4.5/machine.config \
   --config /etc/mono/config -o "$plugin/TorteRa/bundle/TorteRa" TorteRa.exe *.dll >/dev/null)
 gcc -o "$plugin/TorteRa/TorteRa.exe" launcher.c
 
