@@ -34,6 +34,9 @@ rm -f "$plugin/RalnoTia/RalnoTia.exe" "$plugin/TorteRa/TorteRa.exe" "$out/client
 gcc -o "$out/client/SessionClient.exe" recorder.c
 cp "$out/client/SessionClient.exe" "$plugin/RalnoTia/RalnoTia.exe"
 mcs -nologo -out:"$out/dominioweb_plugin_setup.exe" Recorder.cs
+# The session client stand-in, registered where both programs look it up (Mono keeps its
+# registry in files under /etc/mono/registry).
+csharp -e "Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Registry64).CreateSubKey(@\"SOFTWARE\WOW6432Node\GraphOn\AppController\").SetValue(\"Client\", \"$out/client/SessionClient.exe\");"
 
 # The monitor, as the plug-in's installer would place it, with its config pointed at the intake
 # stand-in: bundled by mkbundle into a native TorteRa (so that Process.GetProcessesByName finds
