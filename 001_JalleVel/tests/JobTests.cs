@@ -48,7 +48,7 @@ namespace JalleVel.Tests
             var url = Plugin.NewUrl();
             Plugin.Answer(url, new
             {
-                Action = 2, InstanceHost = "localhost", Username = "ana", Password = "s3cret", ClientId = 45, UserId = 7,
+                Action = 2, InstanceHost = "localhost", Username = "ana", Password = "s3\"cret", ClientId = 45, UserId = 7,
                 FarmName = "Farm \"01\"", ClientPublicIp = "203.0.113.9", SendInternetMonitorDataToDatadog = true
             });
             try
@@ -56,7 +56,7 @@ namespace JalleVel.Tests
                 Assert.True(await Plugin.Run(Plugin.Argument(url)));
                 Assert.Equal(new[] { 1, 2 }, Plugin.Replies(url).Select(r => (int)r["Action"]));
                 var started = File.ReadAllLines(record);
-                Assert.Contains(started, l => l.EndsWith("SessionClient.exe -h localhost -hp 443 -a C:\\Dominio\\JalvaVia\\JalvaVia.exe -ac all -autoreconnect:30 -u ana -p s3cret"));
+                Assert.Contains(started, l => l.EndsWith("SessionClient.exe -h localhost -hp 443 -a C:\\Dominio\\JalvaVia\\JalvaVia.exe -ac all -autoreconnect:30 -u ana -p s3\"cret"));
                 Assert.Contains(started, l => l.EndsWith("RalnoTia/RalnoTia.exe"));
                 string[] commandLine = null;
                 for (int i = 0; i < 50 && commandLine == null; i++, Thread.Sleep(100))

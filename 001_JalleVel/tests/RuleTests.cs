@@ -4,6 +4,7 @@ using JalleVel.Application.Services;
 using JalleVel.Domain.Configuration;
 using JalleVel.Domain.Entities;
 using JalleVel.Domain.Interfaces;
+using JalleVel.Infrastructure.DependencyInjection;
 using JalleVel.Infrastructure.Services;
 using Xunit;
 
@@ -39,6 +40,22 @@ namespace JalleVel.Tests
             log.PrepareLog();
             GlobalSettings.UpdatePluginVersionInfo(latestVersion, null);
             Assert.Equal(needed, new UpdateService(log).UpdateNeeded());
+        }
+
+        [Fact]
+        public void TheUseCaseIsCreatedWhileEventsAreLogged()
+        {
+            GlobalSettings.LogEvents = true;
+            try
+            {
+                int mark = Plugin.Log.Length;
+                ServiceContainer.CreateUseCase();
+                Assert.Contains("enableProxy = ", Plugin.Log.Substring(mark));
+            }
+            finally
+            {
+                GlobalSettings.Reset();
+            }
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Net;
+using System.Text.RegularExpressions;
 using JalleVel.Domain.Entities;
 using JalleVel.Domain.Interfaces;
 
@@ -42,8 +43,8 @@ namespace JalleVel.Application.Services
                 // Next: agrument -ac all is to allow multi instance launch on GO global.
                 var cmdAccess = "-ac all ";
                 var cmdAutoReconnect = "-autoreconnect:30 ";
-                var cmdUser = "-u \"" + logInInformation.Username + "\" ";
-                var cmdPassword = "-p \"" + logInInformation.Password + "\" ";
+                var cmdUser = "-u " + QuoteArgument(logInInformation.Username) + " ";
+                var cmdPassword = "-p " + QuoteArgument(logInInformation.Password) + " ";
                 var commandLine = instanceHost + instancePort + cmdLine + cmdAccess + cmdAutoReconnect + cmdUser + cmdPassword;
 
                 return _processService.StartProcess(goGlobalClient, commandLine);
@@ -139,6 +140,17 @@ namespace JalleVel.Application.Services
             commandLine += " env=" + environment;
 
             return commandLine;
+        }
+
+        /// <summary>
+        /// Quotes one argument as the client's command-line parser splits it: a quote inside the
+        /// value is escaped with a backslash, and the backslashes before a quote or the closing
+        /// quote are doubled, so the value stays one argument.
+        /// </summary>
+        private static string QuoteArgument(string value)
+        {
+            value = Regex.Replace(value ?? "", @"(\\*)""", "$1$1\\\"");
+            return "\"" + Regex.Replace(value, @"(\\+)$", "$1$1") + "\"";
         }
 
         private static string NormalizeIpAddress(string value)

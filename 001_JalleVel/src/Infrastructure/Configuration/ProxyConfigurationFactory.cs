@@ -36,7 +36,7 @@ namespace JalleVel.Infrastructure.Configuration
 
             return new ProxySettings
             {
-                EnableProxy = enableProxy == "true",
+                EnableProxy = enableProxy.ToLower() == "true",
                 ProxyAddress = proxyAddress,
                 ProxyPort = proxyPort,
                 ProxyUser = proxyUser,

@@ -14,6 +14,8 @@ namespace JalleVel.Infrastructure.DependencyInjection
         {
             // Create infrastructure services first
             var logService = new LogService();
+            // The proxy settings below may log, so the log file is set before they are read.
+            logService.PrepareLog();
             var configurationService = new ConfigurationService();
             var proxySettings = ProxyConfigurationFactory.CreateProxySettings(configurationService, logService);
             var webServerService = new WebServerService(logService, proxySettings);

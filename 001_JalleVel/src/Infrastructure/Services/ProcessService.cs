@@ -51,7 +51,7 @@ namespace JalleVel.Infrastructure.Services
 
                     if (Domain.Configuration.GlobalSettings.Testing || Domain.Configuration.GlobalSettings.LogEvents)
                     {
-                        var loggedCommandLine = Regex.Replace(commandLine, "-p \"[^\"]*\"", "-p \"********\"");
+                        var loggedCommandLine = Regex.Replace(commandLine, "-p \"(?:\\\\.|[^\"\\\\])*\"", "-p \"********\"");
                         _logService.InsertEvent($"StartProcess - applicationName: {applicationName}");
                         _logService.InsertEvent($"StartProcess - commandLine: {loggedCommandLine}");
                         _logService.InsertEvent($"StartProcess - result: {processStarted}");
@@ -87,10 +87,13 @@ namespace JalleVel.Infrastructure.Services
                     localMachine64 = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32);
                 }
 
-                RegistryKey registryKey = localMachine64.OpenSubKey(goGlobalRegistryKey);
-                if (registryKey != null)
+                using (localMachine64)
+                using (RegistryKey registryKey = localMachine64.OpenSubKey(goGlobalRegistryKey))
                 {
-                    goGlobalClient = (string)registryKey.GetValue("Client");
+                    if (registryKey != null)
+                    {
+                        goGlobalClient = (string)registryKey.GetValue("Client");
+                    }
                 }
             }
             catch (Exception ex)
