@@ -88,9 +88,9 @@ namespace TorteRa
             if (pingInformation.CurrentLatency > pingHistory.MaximumLatency)
                 pingHistory.MaximumLatency = pingInformation.CurrentLatency;
 
-            // A MinimumLatency of 0 means "unset" after construction or ClearPingHistory, so the
-            // first ping always sets it.
-            if (pingInformation.CurrentLatency < pingHistory.MinimumLatency || pingHistory.MinimumLatency == 0)
+            // No packet sent yet, after construction or ClearPingHistory, means the minimum is unset,
+            // so the first ping always sets it. A real minimum of 0 stays.
+            if (pingInformation.CurrentLatency < pingHistory.MinimumLatency || pingHistory.PacketsSent == 0)
                 pingHistory.MinimumLatency = pingInformation.CurrentLatency;
 
             var newPacketCount = pingHistory.PacketsSent + 1;

@@ -261,9 +261,9 @@ namespace TorteRa
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             // Any close without the flag, including the close button and the window's X, is
-            // cancelled and the form only hides to the tray. Only paths that set allowClose first
-            // really exit.
-            if (!this.allowClose)
+            // cancelled and the form only hides to the tray, except a Windows logoff or shutdown.
+            // Only those and the paths that set allowClose first really exit.
+            if (!this.allowClose && e.CloseReason != CloseReason.WindowsShutDown)
             {
                 ShowSystemTrayBalloon("Monitor de internet", "O monitor de internet do Domínio Web está em execução", ToolTipIcon.Info);
                 this.Hide();
@@ -651,10 +651,13 @@ namespace TorteRa
                     pingInformation = pingInformationManagerLocalHost.InsertPingInformation(null);
                 }
             }
+            pingSender.Dispose();
             return pingInformation;
         }
         private void StartAWSMonitoringTask()
         {
+            // A loop that is still running is cancelled first, so only one loop runs at a time.
+            cancellationTokenSourceAWS?.Cancel();
             cancellationTokenSourceAWS = new CancellationTokenSource();
             cancellationTokenAWS = cancellationTokenSourceAWS.Token;
             logManager.StartLog(LogType.AWS);
@@ -698,6 +701,7 @@ namespace TorteRa
             // This guard lets GetApplicationOptions call the method unconditionally.
             if (useLocalHost)
             {
+                cancellationTokenSourceLocalHost?.Cancel();
                 cancellationTokenSourceLocalHost = new CancellationTokenSource();
                 cancellationTokenLocalHost = cancellationTokenSourceLocalHost.Token;
                 logManager.StartLog(LogType.LocalHost);
@@ -826,6 +830,7 @@ namespace TorteRa
                     break;
             }
             this.statusConnectionStatusText.Text = status;
+            this.statusConnectionStatusPictureBox.Image?.Dispose();
             this.statusConnectionStatusPictureBox.Image = image;
         }
         private void SetCurrentLatency(long currentLatency)
@@ -869,8 +874,11 @@ namespace TorteRa
                     break;
             }
             this.statusCurrentLatencyText.Text = currentLatencyDescription;
+            this.statusCurrentLatencyPictureBox.Image?.Dispose();
             this.statusCurrentLatencyPictureBox.Image = image;
-            // The tray icon follows the server's current latency only.
+            // The tray icon follows the server's current latency only. Each image and icon is a new
+            // copy from the resources, so the one it replaces is disposed.
+            this.systemTrayIcon.Icon?.Dispose();
             this.systemTrayIcon.Icon = icon;
         }
         private void ShowLatencyWarningBalloon()
@@ -918,6 +926,7 @@ namespace TorteRa
                     break;
             }
             this.statusAverageLatencyText.Text = averageLatencyDescription;
+            this.statusAverageLatencyPictureBox.Image?.Dispose();
             this.statusAverageLatencyPictureBox.Image = image;
         }
         private void SetPacketLoss(long packetLoss)
@@ -946,6 +955,7 @@ namespace TorteRa
                     break;
             }
             this.statusPacketLossText.Text = packetLossDescription;
+            this.statusPacketLossPictureBox.Image?.Dispose();
             this.statusPacketLossPictureBox.Image = image;
         }
         private void SetInformationFlags()
@@ -1011,7 +1021,7 @@ namespace TorteRa
         }
         private string GetGoGlobalClient()
         {
-            string goGlobalClient = "";
+            string goGlobalClient = null;
             // On a 64-bit OS the 64-bit view is opened with WOW6432Node in the path, which reaches
             // the 32-bit registration.
             string goGlobalRegisterPath = @"SOFTWARE\" + (Environment.Is64BitOperatingSystem ? @"WOW6432Node\" : "") + @"GraphOn\AppController";
@@ -1023,13 +1033,15 @@ namespace TorteRa
                     registryKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
                 else
                     registryKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32);
-                RegistryKey subKey = registryKey.OpenSubKey(goGlobalRegisterPath);
-                if (subKey != null) goGlobalClient = (string)subKey.GetValue("Client");
+                using (registryKey)
+                using (RegistryKey subKey = registryKey.OpenSubKey(goGlobalRegisterPath))
+                    if (subKey != null) goGlobalClient = (string)subKey.GetValue("Client");
                 // The value is taken as a path to the executable, and the last four characters are
                 // cut to drop ".exe". For example, "app.exe" becomes "app", which is the form
-                // GetProcessesByName expects.
+                // GetProcessesByName expects. A missing key or value stays null, for the caller's
+                // fallback.
                 goGlobalClient = Path.GetFileName(goGlobalClient);
-                goGlobalClient = goGlobalClient.Remove(goGlobalClient.Length - 4);
+                goGlobalClient = goGlobalClient?.Remove(goGlobalClient.Length - 4);
             }
             catch(Exception ex)
             {                

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -95,6 +96,7 @@ namespace TorteRa.Tests
         [Fact]
         public void StopStartAndClearHistory()
         {
+            MonitorWindow.Options("<add key=\"localHost\" value=\"true\"/>");
             using (var window = new MonitorWindow(Session))
             {
                 Assert.True(MonitorWindow.WaitFor(() => window.Sent("summaryPacketsSentTextDominioWeb") >= 1));
@@ -117,6 +119,14 @@ namespace TorteRa.Tests
                 });
                 Assert.Equal(new[] { "0", "0", "0 (0%)", "" }, cleared);
                 Assert.Equal(0, window.Get<PingInformationManager>("pingInformationManagerAWS").pingHistory.PacketsSent);
+
+                // Start while both loops run, then Stop: no loop is left running.
+                window.Click("statusStartButton");
+                window.Click("statusStopButton");
+                var sent = new[] { "summaryPacketsSentTextDominioWeb", "summaryPacketsSentTextNational" };
+                var stopped = sent.Select(window.Sent).ToArray();
+                Thread.Sleep(4500);
+                Assert.Equal(stopped, sent.Select(window.Sent));
             }
         }
 
@@ -174,6 +184,33 @@ namespace TorteRa.Tests
         }
 
         [Fact]
+        public void WithoutTheClientRegisteredItWatchesAppControllerWithoutAnError()
+        {
+            var appController = Path.Combine(Path.GetTempPath(), "AppController");
+            File.Copy("../../../../../stubs/out/client/SessionClient.exe", appController, true);
+            var client = Process.Start(new ProcessStartInfo(appController) { UseShellExecute = false });
+            using (var key = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).CreateSubKey(@"SOFTWARE\WOW6432Node\GraphOn\AppController"))
+            {
+                var registered = key.GetValue("Client");
+                key.DeleteValue("Client");
+                var window = new MonitorWindow(Session);
+                try
+                {
+                    window.Ui(() => window.Set("lastActiveSession", DateTime.Now.AddMinutes(-3)));
+                    Thread.Sleep(2500);
+                    Assert.Equal("", MonitorWindow.Xdotool("search --onlyvisible --name ^Error$").Trim());
+                    Assert.False(window.Ended(0));
+                }
+                finally
+                {
+                    key.SetValue("Client", registered);
+                    client.Kill();
+                    window.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void TheWindowOpensFromTheTrayHidesToItAndTheTrayClosesIt()
         {
             using (var window = new MonitorWindow(Session))
@@ -184,6 +221,10 @@ namespace TorteRa.Tests
                 window.Click("closeAppButton");
                 Assert.False(window.Ui(() => window.Form.Visible));
                 Assert.False(window.Ended(500));
+                var shutdown = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
+                window.Ui(() => typeof(TorteRa).GetMethod("OnFormClosing", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(window.Form, new object[] { shutdown }));
+                Assert.False(shutdown.Cancel);
 
                 window.Ui(() => typeof(TorteRa).GetMethod("SystemTrayIcon_MouseDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(window.Form, new object[] { null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) }));

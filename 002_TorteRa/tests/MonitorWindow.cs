@@ -137,7 +137,7 @@ namespace TorteRa.Tests
             if (!condition) throw new TimeoutException(message);
         }
 
-        private static string Xdotool(string arguments)
+        public static string Xdotool(string arguments)
         {
             using (var process = Process.Start(new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
             {
