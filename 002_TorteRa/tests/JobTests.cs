@@ -222,12 +222,10 @@ namespace TorteRa.Tests
                 Assert.False(window.Ui(() => window.Form.Visible));
                 Assert.False(window.Ended(500));
                 var shutdown = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
-                window.Ui(() => typeof(TorteRa).GetMethod("OnFormClosing", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(window.Form, new object[] { shutdown }));
+                window.Call("OnFormClosing", shutdown);
                 Assert.False(shutdown.Cancel);
 
-                window.Ui(() => typeof(TorteRa).GetMethod("SystemTrayIcon_MouseDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(window.Form, new object[] { null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) }));
+                window.Call("SystemTrayIcon_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
                 Assert.True(visible());
                 window.Ui(() => window.Get<ToolStripMenuItem>("systemTrayRightMenuItemClose").PerformClick());
                 Assert.True(window.Ended(10000));

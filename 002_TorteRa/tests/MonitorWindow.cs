@@ -94,6 +94,10 @@ namespace TorteRa.Tests
 
         public void Set(string field, object value) => Field(field).SetValue(Form, value);
 
+        /// <summary>Calls one of the form's non-public methods on the UI thread.</summary>
+        public void Call(string method, params object[] args) =>
+            Ui(() => typeof(TorteRa).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, args));
+
         private static FieldInfo Field(string name) => typeof(TorteRa).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
 
         public T Ui<T>(Func<T> read) => (T)uiThread.Value.Invoke(read);
