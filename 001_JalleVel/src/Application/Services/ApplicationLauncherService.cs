@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Net;
 using System.Text.RegularExpressions;
+using JalleVel.Domain.Configuration;
 using JalleVel.Domain.Entities;
 using JalleVel.Domain.Interfaces;
 
@@ -39,13 +40,13 @@ namespace JalleVel.Application.Services
 
                 var instanceHost = "-h " + logInInformation.InstanceHost + " ";
                 var instancePort = "-hp 443 ";
-                var cmdLine = "-a \"C:\\Dominio\\JalvaVia\\JalvaVia.exe\" ";
+                var cmdApplication = "-a \"C:\\Dominio\\JalvaVia\\JalvaVia.exe\" ";
                 // Next: agrument -ac all is to allow multi instance launch on GO global.
                 var cmdAccess = "-ac all ";
                 var cmdAutoReconnect = "-autoreconnect:30 ";
                 var cmdUser = "-u " + QuoteArgument(logInInformation.Username) + " ";
                 var cmdPassword = "-p " + QuoteArgument(logInInformation.Password) + " ";
-                var commandLine = instanceHost + instancePort + cmdLine + cmdAccess + cmdAutoReconnect + cmdUser + cmdPassword;
+                var commandLine = instanceHost + instancePort + cmdApplication + cmdAccess + cmdAutoReconnect + cmdUser + cmdPassword;
 
                 return _processService.StartProcess(goGlobalClient, commandLine);
             }
@@ -61,8 +62,7 @@ namespace JalleVel.Application.Services
         {
             try
             {
-                int checkRunning = Process.GetProcessesByName("RalnoTia").Length;
-                if (checkRunning == 0)
+                if (Process.GetProcessesByName("RalnoTia").Length == 0)
                 {
                     var fileName = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86);
                     fileName += @"\Domínio Web Plugin\RalnoTia\RalnoTia.exe";
@@ -82,8 +82,7 @@ namespace JalleVel.Application.Services
         {
             try
             {
-                int checkRunning = Process.GetProcessesByName("TorteRa").Length;
-                if (checkRunning == 0)
+                if (Process.GetProcessesByName("TorteRa").Length == 0)
                 {
                     var fileName = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86);
                     fileName += @"\Domínio Web Plugin\TorteRa\TorteRa.exe";
@@ -136,7 +135,7 @@ namespace JalleVel.Application.Services
             }
 
             commandLine += " reportIncidents=" + (logInInformation.SendInternetMonitorDataToDatadog.GetValueOrDefault() ? "true" : "false");
-            commandLine += " version=4.3";
+            commandLine += " version=" + GlobalSettings.VERSION;
             commandLine += " env=" + environment;
 
             return commandLine;

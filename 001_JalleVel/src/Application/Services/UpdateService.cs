@@ -35,11 +35,11 @@ namespace JalleVel.Application.Services
                 return false;
             }
 
-            var currentVersion = new Version("4.3");
+            var currentVersion = new Version(Domain.Configuration.GlobalSettings.VERSION);
             var latestVersion = new Version(Domain.Configuration.GlobalSettings.PluginLatestVersion);
             if (currentVersion >= latestVersion)
             {
-                _logService.InsertEvent($"Versão atual (4.3) está atualizada ou é superior à versão desejada ({Domain.Configuration.GlobalSettings.PluginLatestVersion}).");
+                _logService.InsertEvent($"Versão atual ({Domain.Configuration.GlobalSettings.VERSION}) está atualizada ou é superior à versão desejada ({Domain.Configuration.GlobalSettings.PluginLatestVersion}).");
                 return false;
             }
             return true;

@@ -27,7 +27,7 @@ namespace JalleVel.Infrastructure.Configuration
             
             if (logService != null && (GlobalSettings.Testing || GlobalSettings.LogEvents))
             {
-                logService.InsertEvent("enableProxy = " + enableProxy.ToString().ToLower());
+                logService.InsertEvent("enableProxy = " + enableProxy.ToLower());
                 logService.InsertEvent("proxyAddress = " + proxyAddress);
                 logService.InsertEvent("proxyPort = " + proxyPort.ToString());
                 logService.InsertEvent("proxyUser = " + proxyUser);

@@ -20,7 +20,7 @@ namespace JalleVel.Infrastructure.Services
         {
             try
             {
-                if (IsValidRegex(applicationName) && IsValidRegex(commandLine))
+                if (IsValidArgument(applicationName) && IsValidArgument(commandLine))
                 {
                     if (!File.Exists(applicationName))
                     {
@@ -73,22 +73,22 @@ namespace JalleVel.Infrastructure.Services
         public string GetGoGlobalClient()
         {
             string goGlobalClient = "";
-            string goGlobalRegistryKey = @"SOFTWARE\" + (Environment.Is64BitOperatingSystem ? @"WOW6432Node\" : "") + @"GraphOn\AppCOntroller";
+            string goGlobalRegistryKey = @"SOFTWARE\" + (Environment.Is64BitOperatingSystem ? @"WOW6432Node\" : "") + @"GraphOn\AppController";
 
             try
             {
-                RegistryKey localMachine64;
+                RegistryKey localMachine;
                 if (Environment.Is64BitOperatingSystem)
                 {
-                    localMachine64 = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
+                    localMachine = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
                 }
                 else
                 {
-                    localMachine64 = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32);
+                    localMachine = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32);
                 }
 
-                using (localMachine64)
-                using (RegistryKey registryKey = localMachine64.OpenSubKey(goGlobalRegistryKey))
+                using (localMachine)
+                using (RegistryKey registryKey = localMachine.OpenSubKey(goGlobalRegistryKey))
                 {
                     if (registryKey != null)
                     {
@@ -106,10 +106,10 @@ namespace JalleVel.Infrastructure.Services
             return goGlobalClient;
         }
 
-        private bool IsValidRegex(string arg1)
+        private bool IsValidArgument(string argument)
         {
             var regex = new Regex("[$&+;?@#|'<>%!]");
-            return !regex.IsMatch(arg1);
+            return !regex.IsMatch(argument);
         }
     }
 }
