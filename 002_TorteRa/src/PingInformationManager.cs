@@ -97,8 +97,7 @@ namespace TorteRa
             // This is a running mean over every ping since the last clear. Example: an average of
             // 20 over 3 packets plus a new 40 gives (60+40)/4 = 25. Integer division truncates
             // each step.
-            var averageLatency = ((pingHistory.AverageLatency * pingHistory.PacketsSent) + pingInformation.CurrentLatency) / newPacketCount;
-            pingHistory.AverageLatency = averageLatency;
+            pingHistory.AverageLatency = ((pingHistory.AverageLatency * pingHistory.PacketsSent) + pingInformation.CurrentLatency) / newPacketCount;
 
             pingHistory.PacketsSent++;
 
@@ -113,9 +112,7 @@ namespace TorteRa
 
             // PacketsSent was just incremented, so it is at least 1 here. The cast truncates, so 1
             // lost of 3 sent gives 33.
-            var packetLossPercentage = (long)(pingHistory.PacketsLost / (double)pingHistory.PacketsSent * 100);
-
-            pingHistory.PacketLossPercentage = packetLossPercentage;
+            pingHistory.PacketLossPercentage = (long)(pingHistory.PacketsLost / (double)pingHistory.PacketsSent * 100);
         }
 
         public void ClearPingHistory()
@@ -155,7 +152,7 @@ namespace TorteRa
             // Only replies from the last 10 seconds count. One success in that span keeps the
             // status Connected, and an empty list yields Disconnected. Both times pass through
             // ToString and Parse, which drops sub-second precision.
-            if (pingList.Where(x => DateTime.Parse(DateTime.Now.ToString()).Subtract(DateTime.Parse(x.TimeStamp.ToString())).TotalSeconds < 10).ToList().Any(x => x.Status == IPStatus.Success))
+            if (pingList.Where(x => DateTime.Parse(DateTime.Now.ToString()).Subtract(DateTime.Parse(x.TimeStamp.ToString())).TotalSeconds < 10).Any(x => x.Status == IPStatus.Success))
             {
                 return PingInformationDTO.ConnectionStatus.Connected;
             }

@@ -394,15 +394,15 @@ namespace TorteRa
             {
                 // The per-user file written by CreateCustomConfigFile takes priority. The
                 // executable's own appSettings are used only when that file is absent.
-                string appDataFolder = Path.Combine(
+                string configFilePath = Path.Combine(
                     Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
                     "Domínio Web Plugin",
                     "TorteRa",
                     "TorteRa.exe.config");
 
-                if (File.Exists(appDataFolder))
+                if (File.Exists(configFilePath))
                 {
-                    LoadConfigurationFromFile(appDataFolder);
+                    LoadConfigurationFromFile(configFilePath);
                 }
                 else
                 {
@@ -416,7 +416,7 @@ namespace TorteRa
                 StartLocalHostMonitoringTask();
                 localLogTextBox.Text = logManager.getLogPath();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Any failure while loading falls back to auto start on, history on, and the
                 // national host off.
@@ -626,17 +626,16 @@ namespace TorteRa
             PingOptions pingOptions = new PingOptions();
             PingReply pingReply;
             byte[] data = new byte[32];
-            int timeout = frequency;
             try
             {
                 if (logType == LogType.AWS)
                 {
-                    pingReply = pingSender.Send(this.awsAddress, timeout, data, pingOptions);
+                    pingReply = pingSender.Send(this.awsAddress, frequency, data, pingOptions);
                     pingInformation = pingInformationManagerAWS.InsertPingInformation(pingReply);
                 }
                 else
                 {
-                    pingReply = pingSender.Send(this.localAddress, timeout, data, pingOptions);
+                    pingReply = pingSender.Send(this.localAddress, frequency, data, pingOptions);
                     pingInformation = pingInformationManagerLocalHost.InsertPingInformation(pingReply);
                 }
             }
@@ -748,9 +747,9 @@ namespace TorteRa
                 string log = dateTime + " - Reply from: " + address + time;
                 // AWS replies go to the DominioWeb box and national replies go to the National
                 // box. The suffixes name the panels, not the LogType values.
-                var coloredHistoryTextBox = logType == LogType.AWS ? historyTextBoxDominioWeb : historyTextBoxNational;
-                coloredHistoryTextBox.AppendText(log);
-                coloredHistoryTextBox.AppendText(Environment.NewLine);
+                var historyTextBox = logType == LogType.AWS ? historyTextBoxDominioWeb : historyTextBoxNational;
+                historyTextBox.AppendText(log);
+                historyTextBox.AppendText(Environment.NewLine);
             }
         }
         private void SetPingHistory(LogType logType)
